@@ -2,7 +2,8 @@
 // VU_PORT and keeps the project's variables by name: a line "name" is answered with that variable's
 // value, a line "name=value" sets it and is printed with the tank's angle and position. The tank
 // moves by its eight wheel channels, tank\{ravd,rard,ravg,rarg}\{av,ar}, and its bearing (degrees,
-// 0 north, 90 east) and position are kept in tank\angle, tank\ew and tank\ns.
+// 0 north, 90 east) and position are kept in tank\angle, tank\ew and tank\ns. Each program that
+// connects opens the project anew: the tank stands still at angle 0, ew 0, ns 0.
 using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
@@ -22,6 +23,10 @@ while (true) {
 }
 
 void Serve(TcpClient client) {
+    lock (vars) {
+        vars.Clear();
+        angle = ew = ns = 0;
+    }
     try {
         using var reader = new StreamReader(client.GetStream());
         using var writer = new StreamWriter(client.GetStream()) { AutoFlush = true };
